@@ -14,6 +14,9 @@ public class DotNetFrameworkTests
         Assert.Equal(2, framework.Min(new[] { 4, 2, 7 }));
         Assert.Equal(7, framework.Max(new List<int> { 4, 2, 7 }));
         Assert.Equal(7, framework.Max(new[] { 4, 2, 7 }));
+        object[] unordered = { new object(), new object() };
+        Assert.Throws<ArgumentOutOfRangeException>(() => framework.Min(unordered));
+        Assert.Throws<ArgumentOutOfRangeException>(() => framework.Max(unordered));
     }
 
     [Fact]

@@ -52,12 +52,15 @@ namespace Compatibility
             }
             catch (ArgumentOutOfRangeException e1)
             {
+                throw new ArgumentOutOfRangeException();
             }
             catch (NullReferenceException e2)
             {
+                throw new ArgumentOutOfRangeException();
             }
             catch (Exception e3)
             {
+                throw new ArgumentOutOfRangeException();
             }
             return result;
         }
@@ -95,12 +98,15 @@ namespace Compatibility
             }
             catch (ArgumentOutOfRangeException e1)
             {
+                throw new ArgumentOutOfRangeException();
             }
             catch (NullReferenceException e2)
             {
+                throw new ArgumentOutOfRangeException();
             }
             catch (Exception e3)
             {
+                throw new ArgumentOutOfRangeException();
             }
             return result;
         }
